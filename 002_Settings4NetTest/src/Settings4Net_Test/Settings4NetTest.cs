@@ -12,7 +12,7 @@ namespace Settings4Net_Test
     {   
         
         private TestContext testContextInstance;
-        static private string path = @"..\..\..\Settings4Net Test";
+        static private string path = @"../../../Settings4Net Test";
 
         /// <summary>
         ///Gets or sets the test context which provides
@@ -37,7 +37,7 @@ namespace Settings4Net_Test
         public void OpenTest()
         { 
             Settings4Net target = new Settings4Net();
-            string filename = path + "\\test1_valid.xml";
+            string filename = path + "/test1_valid.xml";
             bool expected = true;
             bool actual;
             actual = target.Open(filename);
@@ -51,7 +51,7 @@ namespace Settings4Net_Test
         public void OpenTest1()
         { 
             Settings4Net target = new Settings4Net();
-            string filename = path + "\\test1_valid.xml";
+            string filename = path + "/test1_valid.xml";
             bool idempotent = false;
             bool throwOnError = false;
             bool expected = true;
@@ -67,7 +67,7 @@ namespace Settings4Net_Test
         public void OpenTest2()
         { 
             Settings4Net target = new Settings4Net();
-            string filename = path + "\\test1_valid.xml";
+            string filename = path + "/test1_valid.xml";
             bool idempotent = false;
             bool expected = true;
             bool actual;
@@ -82,7 +82,7 @@ namespace Settings4Net_Test
         public void OpenTest3()
         { 
             Settings4Net target = new Settings4Net();
-            string filename = path + "\\test1_valid.xml";
+            string filename = path + "/test1_valid.xml";
             bool idempotent = true;
             bool expected = false;
             bool actual;
@@ -97,7 +97,7 @@ namespace Settings4Net_Test
         public void OpenTest4()
         { 
             Settings4Net target = new Settings4Net();
-            string filename = path + "\\test2_invalid.xml";
+            string filename = path + "/test2_invalid.xml";
             bool expected = false;
             bool actual;
             actual = target.Open(filename);
