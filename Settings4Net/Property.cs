@@ -4,11 +4,13 @@ using System.ComponentModel;
 namespace QuateNo
 {
     /// <summary>
-    /// Describes one setting to a PropertyGrid; its value is read and written through Settings.
+    /// Describes one setting to a PropertyGrid; its value is read and written through the Settings it was created for.
     /// </summary>
     public class Property : PropertyDescriptor
     {
+        // the settings that each Property created from now on keeps
         internal static SettingsHashtable Settings;
+        private readonly SettingsHashtable settings = Settings;
 
         private string _category;
         private string _description;
@@ -63,12 +65,12 @@ namespace QuateNo
 
         public override bool CanResetValue(object component)
         {
-            return Settings.GetItem(Name).Default != null;
+            return settings.GetItem(Name).Default != null;
         }
 
         public override void ResetValue(object component)
         {
-            Settings[Name] = Settings.GetItem(Name).Default;
+            settings[Name] = settings.GetItem(Name).Default;
         }
 
         public override bool ShouldSerializeValue(object component)
@@ -78,12 +80,12 @@ namespace QuateNo
 
         public override object GetValue(object component)
         {
-            return Settings[Name];
+            return settings[Name];
         }
 
         public override void SetValue(object component, object value)
         {
-            Settings[Name] = value;
+            settings[Name] = value;
         }
     }
 }

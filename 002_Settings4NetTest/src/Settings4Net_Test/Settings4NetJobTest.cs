@@ -44,6 +44,14 @@ namespace Settings4Net_Test
             count.ResetValue(null);
             Assert.AreEqual(3, s4n.Settings["count"]);
             Assert.IsFalse(title.CanResetValue(null));
+
+            // a second object's grid leaves the first grid on its own settings
+            Settings4Net other = new Settings4Net();
+            other.Add<int>("count", 1);
+            other.GeneratePropertyGridObject();
+            count.SetValue(null, 9);
+            Assert.AreEqual(9, s4n.Settings["count"]);
+            Assert.AreEqual(1, other.Settings["count"]);
         }
 
         [TestMethod]
