@@ -1,5 +1,5 @@
 // Stand-in for BaseShadow and ShadowingAttribute of the old Visual Studio unit test framework, which the
-// generated private accessors in 003_Settings4NetAccessor derive from. MSTest 3 no longer ships them;
+// generated private accessors in Settings4Net_Test/Settings4Net_Accessor derive from. MSTest 3 no longer ships them;
 // this stand-in is built on MSTest's own PrivateObject and PrivateType.
 namespace Microsoft.VisualStudio.TestTools.UnitTesting
 {
