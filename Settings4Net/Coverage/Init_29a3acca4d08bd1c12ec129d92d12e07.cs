@@ -27,8 +27,8 @@ namespace Microsoft.VisualStudio.Coverage
         {
             if(m_Registered == false)  
             {
-                UInt32 k = VSCoverRegisterAssembly(m_vscov, "92a1ef17-0959-4ae9-b421-e7c4f3f26e6b");
-                m_Registered = (k!=UInt32.MaxValue);
+                UInt32 hr = VSCoverRegisterAssembly(m_vscov, "92a1ef17-0959-4ae9-b421-e7c4f3f26e6b");
+                m_Registered = (hr!=UInt32.MaxValue);
             }
         }
     }

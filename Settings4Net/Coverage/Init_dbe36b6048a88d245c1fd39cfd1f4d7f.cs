@@ -20,9 +20,9 @@ namespace Microsoft.VisualStudio.Coverage
 				uint[] data = new uint[m_vscov.Length * 2];
 				Buffer.BlockCopy(m_vscov, 0, data, 0, m_vscov.Length * sizeof(ulong));
 				uint vscover = VSCoverRegisterAssembly(data, "93482319-826a-4e88-931f-a1d4106a2129");
-				m_Registered = vscover != 0xFFFFFFFF;
+				m_Registered = vscover != uint.MaxValue;
 				if (vscover != 0)
-					unchecked { throw new InvalidOperationException("VSCov could not be loaded. Error code: 0x"+vscover.ToString("x"));}
+					throw new InvalidOperationException("VSCov could not be loaded. Error code: 0x"+vscover.ToString("x"));
 			}
 		}
 	}
