@@ -45,12 +45,12 @@ namespace Settings4Net_Test
             Assert.AreEqual<bool>(false, s4n.Open("nonexistant"));
             Assert.AreEqual<bool>(false, s4n.Open("none", false, true));
             Assert.AreEqual<bool>(true, s4n.Open("test_scenario1.xml"));
-            Assert.AreEqual((object)true, s4n.Settings["booltest"]);
+            Assert.AreEqual(true, s4n.Settings["booltest"]);
             Assert.AreEqual<bool>(true, ((Font)s4n.Settings["fonttest"]).Strikeout);
             Assert.AreEqual<int>(1985, ((System.DateTime)s4n.Settings["datetest"]).Year);
-            Assert.AreEqual((object)1.123, s4n.Settings["doubletest"]);
-            Assert.AreEqual((object)Color.PowderBlue, s4n.Settings["colortest"]);
-            Assert.AreEqual((object)"test", s4n.Settings["stringtest"]);
+            Assert.AreEqual(1.123, s4n.Settings["doubletest"]);
+            Assert.AreEqual(Color.PowderBlue, s4n.Settings["colortest"]);
+            Assert.AreEqual("test", s4n.Settings["stringtest"]);
 
             Assert.AreEqual<string>("desc2", s4n.GetItemDescription("doubletest"));
             Assert.AreEqual(7, s4n.GetItemOrDefaultValue("none", 7));
@@ -68,10 +68,10 @@ namespace Settings4Net_Test
             Assert.AreEqual<string>("Tahoma", ((Font)s4n.Settings["fonttest"]).FontFamily.Name);
 
             s4n.ResetToDefaultValue("doubletest2");
-            Assert.AreEqual((object)3.14, s4n.Settings["doubletest2"]);
+            Assert.AreEqual(3.14, s4n.Settings["doubletest2"]);
 
             s4n.ResetToDefaultValue("inttest");
-            Assert.AreEqual((object)12, s4n.Settings["inttest"]);
+            Assert.AreEqual(12, s4n.Settings["inttest"]);
         }
 
         [TestMethod]
@@ -95,7 +95,7 @@ namespace Settings4Net_Test
             s4n.Settings["a3"] = new System.DateTime(1899, 2, 3);
             Assert.AreEqual<System.DateTime>(new System.DateTime(1999, 12, 7, 4, 3, 2), (System.DateTime)s4n.Settings["a3"]);
             s4n.Settings["a3"] = new System.DateTime(2100, 1, 1);
-            Assert.AreEqual((object)new System.DateTime(1999, 12, 7, 4, 3, 2), s4n.Settings["a3"]);
+            Assert.AreEqual(new System.DateTime(1999, 12, 7, 4, 3, 2), s4n.Settings["a3"]);
 
             Assert.IsNotNull(s4n.GetModificationDateTime("a3"));
             Assert.IsNotNull(s4n.GetModificationDateTime("a2"));
@@ -111,8 +111,8 @@ namespace Settings4Net_Test
             s4n.Settings["x"] = "string";
 
             s4n.SetMaxItemValue("x", "won't be set");
-            Assert.AreEqual((object)null, s4n.GetMaxItemValue("x"));
-            Assert.AreEqual((object)null, s4n.GetMinItemValue("x"));
+            Assert.AreEqual(null, s4n.GetMaxItemValue("x"));
+            Assert.AreEqual(null, s4n.GetMinItemValue("x"));
 
             s4n.SetItemVisibility("x", false);
 

@@ -35,15 +35,8 @@ namespace Settings4Net_Test
         ///</summary>
         public void ItemConstructorTestHelper<T>(string name, T value, bool? ro, T min, T max, T def, SettingsMetaData meta)
         {
-            string nameArg = name;
-            T valueArg = value;
             DateTime? modification = null;
-            bool? roArg = ro;
-            T minArg = min;
-            T maxArg = max;
-            T defArg = def;
-            SettingsMetaData metaArg = meta;
-            Item<T> target = new Item<T>(nameArg, valueArg, modification, roArg, minArg, maxArg, defArg, metaArg);
+            Item<T> target = new Item<T>(name, value, modification, ro, min, max, def, meta);
 
             Assert.AreEqual<string>(target.Name, name);
             Assert.AreEqual<T>(target.Value, value);

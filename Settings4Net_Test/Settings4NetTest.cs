@@ -115,7 +115,7 @@ namespace Settings4Net_Test
             bool ro = false;
 
             target.Add(name, value, desc, cat, tag, ro);
-            Assert.AreEqual((object)value, target.Settings[name]);
+            Assert.AreEqual(value, target.Settings[name]);
             Assert.AreEqual<string>(desc, target.GetItemDescription(name));
             Assert.AreEqual<string>(cat, target.GetItemCategory(name));
             Assert.AreEqual<string>(tag, target.GetItemTag(name));
@@ -141,17 +141,17 @@ namespace Settings4Net_Test
 
             // reset to native default
             target.Settings["Test"] = "Value";
-            target.SetDefaultItemValue("Test", (object)"DefaultValue");  // custom default
+            target.SetDefaultItemValue("Test", "DefaultValue");  // custom default
             target.Settings["Test2"] = 2;
 
-            target.ResetToDefaultValue("Test", (object)"Other");
-            Assert.AreEqual((object)"DefaultValue", target.Settings["Test"]);
+            target.ResetToDefaultValue("Test", "Other");
+            Assert.AreEqual("DefaultValue", target.Settings["Test"]);
 
             target.ResetToDefaultValue("Test2");
-            Assert.AreEqual((object)2, target.Settings["Test2"]);
+            Assert.AreEqual(2, target.Settings["Test2"]);
 
-            target.ResetToDefaultValue("Test2", (object)10);
-            Assert.AreEqual((object)10, target.Settings["Test2"]);
+            target.ResetToDefaultValue("Test2", 10);
+            Assert.AreEqual(10, target.Settings["Test2"]);
         }
 
         /// <summary>
@@ -162,11 +162,11 @@ namespace Settings4Net_Test
         {
             Settings4Net target = new Settings4Net();
             target.Settings["test"] = 1.11;
-            object value = target.GetItemOrDefaultValue("test", (object)(0f));  // return existant value
-            Assert.AreEqual((object)1.11, value);
+            object value = target.GetItemOrDefaultValue("test", 0f);  // return existant value
+            Assert.AreEqual(1.11, value);
 
-            value = target.GetItemOrDefaultValue("none", (object)7.12); // return given default
-            Assert.AreEqual((object)7.12, value);
+            value = target.GetItemOrDefaultValue("none", 7.12); // return given default
+            Assert.AreEqual(7.12, value);
         }
 
         /// <summary>

@@ -38,13 +38,13 @@ namespace Settings4Net_Test
         [TestMethod()]
         public void SettingsMetaDataConstructorTest()
         {
-            string descripion = "test1";
+            string description = "test1";
             string category = "test2";
             string tag = "test3";
             bool? visible = false;
-            QuateNo.SettingsMetaData target = new QuateNo.SettingsMetaData(descripion, category, tag, visible);
+            QuateNo.SettingsMetaData target = new QuateNo.SettingsMetaData(description, category, tag, visible);
 
-            Assert.AreEqual(descripion, target.Description);
+            Assert.AreEqual(description, target.Description);
             Assert.AreEqual(category, target.Category);
             Assert.AreEqual(tag, target.Tag);
             Assert.AreEqual(visible, target.Visible);
@@ -56,12 +56,12 @@ namespace Settings4Net_Test
         [TestMethod()]
         public void SettingsMetaDataConstructorTest1()
         {
-            string descripion = null;
+            string description = null;
             string category = null;
             string tag = null;
             bool? visible = null;
 
-            QuateNo.SettingsMetaData target = new QuateNo.SettingsMetaData(descripion, category, tag, visible);
+            QuateNo.SettingsMetaData target = new QuateNo.SettingsMetaData(description, category, tag, visible);
             Assert.AreEqual(target.Description, String.Empty);
             Assert.AreEqual(target.Category,  String.Empty);
             Assert.AreEqual(target.Tag, String.Empty);
