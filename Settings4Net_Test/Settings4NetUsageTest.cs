@@ -9,7 +9,7 @@ namespace Settings4Net_Test
     /// Tests of the PropertyGrid object, of Open's branches and of the refusals of Settings.
     /// </summary>
     [TestClass]
-    public class Settings4NetJobTest
+    public class Settings4NetUsageTest
     {
         static private string path = @"../../../Settings4Net Test";
 
